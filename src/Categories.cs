@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using ElnoLin;
+using EldeniaGames;
 
 /// <summary>
 /// Static helpers that build random flavour text from the word lists below. Every method reads the

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
-using ElnoLin;
+using EldeniaGames;
 using System;
 
 /// <summary>

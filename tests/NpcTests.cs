@@ -1,0 +1,86 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class NpcTests
+{
+    [Fact]
+    public void OpeningTheScreenMakesOneAndEachButtonMakesAnother()
+    {
+        using Game game = new Game();
+        PlayerPrefs.SetInt("partyLevel", 10);
+        game.Start();
+        game.Type("GameMaster NameGenButton");
+        AssertNpc(game);
+        Assert.True(game.Shown("Portrait"));
+
+        game.Type("NameGenerator GenerateMaleName");
+        AssertNpc(game);
+        Assert.Equal("male profile", game.Sprite("PortraitBack"));
+        Assert.StartsWith("male wig", game.Sprite("Wig"));
+
+        game.Type("NameGenerator GenerateFemaleName");
+        AssertNpc(game);
+        Assert.Equal("female profile", game.Sprite("PortraitBack"));
+        Assert.StartsWith("female wig", game.Sprite("Wig"));
+        Assert.False(game.Get<SpriteRenderer>("Beard").enabled);
+        Assert.Equal(game.Get<SpriteRenderer>("EyeLeft").color, game.Get<SpriteRenderer>("EyeRight").color);
+        Assert.Equal(game.Get<SpriteRenderer>("EyeLeft").color.a * 0.4f, game.Get<SpriteRenderer>("GlowLeft").color.a, 3);
+    }
+
+    static void AssertNpc(Game game)
+    {
+        Assert.Contains(" ", game.Text("NpcName"));
+        Assert.NotEmpty(game.Text("NpcTrait"));
+        Assert.Matches(@"^STR \d+\nDEX \d+\nCON \d+\nINT \d+\nWIS \d+\nCHA \d+$", game.Text("NpcStats"));
+        Match level = Regex.Match(game.Text("NpcClass"), @"^Level (\d+) [A-Z][a-z]+\nHP -?\d+$");
+        Assert.True(level.Success, game.Text("NpcClass"));
+        Assert.InRange(int.Parse(level.Groups[1].Value), 7, 10);
+        Assert.Matches(@"^Inventory\n(- .+\n)+$", game.Text("NpcInventory"));
+    }
+
+    [Fact]
+    public void HeartShowsWhetherASeedIsSavedUnderItsKey()
+    {
+        using Game game = new Game();
+        game.Type("GameMaster NameGenButton", "Heart HeartButtonClicked");
+        Assert.Equal("heart unset", game.Sprite("Heart"));
+        PlayerPrefs.SetInt("saved_npc_seed", 1234);
+        game.Start();
+        game.Type("GameMaster NameGenButton", "Heart HeartButtonClicked");
+        Assert.Equal("heart set", game.Sprite("Heart"));
+    }
+
+    [Fact]
+    public void LevelIsDrawnFromThreeBelowThePartyLevelWithinOneToTwenty()
+    {
+        using Game game = new Game();
+        NPC npc = new NPC();
+        foreach ((int party, int low) in new[] { (2, 1), (20, 17) })
+        {
+            GameMaster.instance.party_level = party;
+            int[] levels = Enumerable.Range(0, 400).Select(i => npc.GenerateNPCLevel()).Distinct().OrderBy(l => l).ToArray();
+            Assert.Equal(Enumerable.Range(low, party - low + 1), levels);
+        }
+    }
+
+    [Fact]
+    public void StaticGeneratorsGiveNamesItemsAndArticles()
+    {
+        Random.InitState(3);
+        Assert.Matches(@"^\S+ \S", NameGeneratorScreen.GetRandomName());
+        Assert.Matches(@"^\S+ \S", NameGeneratorScreen.GetRandomMaleName());
+        Assert.Matches(@"^\S+ \S", NameGeneratorScreen.GetRandomFemaleName());
+        Assert.NotEmpty(NameGeneratorScreen.GetRandomSingleName());
+        Assert.NotEmpty(NameGeneratorScreen.GetAttributeOrQuote());
+        Assert.NotEmpty(RandomTreasureScreen.GetRandomItemAsString());
+        Assert.NotEmpty(RandomTreasureScreen.GetRandomItemAsStringNoEnchant());
+        Assert.DoesNotMatch("s$", Categories.GetItemSingular_noEnchants());
+        Assert.Equal("an ogre", Categories.DetectVowelAndAddA_AN("Ogre"));
+        Assert.Equal("a unicorn", Categories.DetectVowelAndAddA_AN("unicorn"));
+        Assert.Equal("imp", Categories.ChooseFromCats(new[] { "imp" }, new[] { "imp" }));
+        Assert.Equal("imp", Categories.GIR(new[] { "imp" }));
+    }
+}
