@@ -297,13 +297,13 @@ public class NameGeneratorScreen : MonoBehaviour
     }
 
     /// <summary>
-    /// The int overload of Random.Range(0, 70) returns 0 to 69 inclusive. Only case labels in that
-    /// range are ever selected.
+    /// The int overload of Random.Range(0, 78) returns 0 to 77 inclusive, so every case label can
+    /// be selected.
     /// </summary>
     public static string GetQuote()
     {
         string quote = string.Empty;
-        switch (UnityEngine.Random.Range(0,70))
+        switch (UnityEngine.Random.Range(0,78))
         {
             case 0:
                 quote = "\"Give me " + Categories.Q1() + " or give me " + Categories.Q2() + "\"";

@@ -67,6 +67,33 @@ public class NpcTests
     }
 
     [Fact]
+    public void HitPointsTakeTheClassDieThenTheConstitutionBandPerLevel()
+    {
+        using Game game = new Game();
+        NPC npc = new NPC();
+        int[] constitutions = { 5, 7, 9, 10, 11, 12, 15, 17, 19, 30 };
+        int[] modifiers = { -3, -2, -1, 0, 0, 1, 2, 3, 4, 10 };
+        for (int i = 0; i < constitutions.Length; i++)
+            Assert.Equal(12 + modifiers[i], npc.GenerateHitPoints(NPC.PLAYER_CLASS.BARBARIAN, 1, constitutions[i]));
+        Assert.Equal(6, npc.GenerateHitPoints(NPC.PLAYER_CLASS.WIZARD, 1, 11));
+        Assert.InRange(npc.GenerateHitPoints(NPC.PLAYER_CLASS.COMMONER, 3, 13), 6 + 2 + 3, 6 + 12 + 3);
+    }
+
+    [Fact]
+    public void EveryWrittenQuoteCanBeSaid()
+    {
+        string[] lastQuotes =
+        {
+            "^\"My (least )?favorite thing about ", "^\"We're gonna need a ", "^\"I would like to purchase a ",
+            "^\"I am planning an ", "^\"I have (defeated|eaten|devoured) ", "^\"I seek adventurers ",
+            "^\"Help me locate ", "I would ask you to leave\\.\"$",
+        };
+        Random.InitState(1);
+        string[] said = Enumerable.Range(0, 3000).Select(i => NameGeneratorScreen.GetQuote()).ToArray();
+        Assert.All(lastQuotes, quote => Assert.Contains(said, s => Regex.IsMatch(s, quote)));
+    }
+
+    [Fact]
     public void StaticGeneratorsGiveNamesItemsAndArticles()
     {
         Random.InitState(3);

@@ -351,7 +351,7 @@ public class NPC {
             con_mod = -2;
         else if(npc_constitution < 10)
             con_mod = -1;
-        else if(npc_constitution < 11)
+        else if(npc_constitution < 12)
             con_mod = 0;
         else if(npc_constitution < 14)
             con_mod = 1;
