@@ -23,16 +23,17 @@ public static class Host
         string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 2 && words[0] == "wait")
         {
-            if (!float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
+            if (!Read(words[1], typeof(float), out object seconds))
                 return "not a number of seconds: " + words[1];
-            Engine.Run(seconds);
+            Engine.Run((float)seconds);
             return null;
         }
         if (words.Length < 2)
             return "type OBJECT METHOD [ARG], set OBJECT VALUE or wait SECONDS";
-        GameObject target = Find(words[words[0] == "set" ? 1 : 0]);
+        string name = words[words[0] == "set" ? 1 : 0];
+        GameObject target = Find(name);
         if (target == null)
-            return "no object named " + words[words[0] == "set" ? 1 : 0];
+            return "no object named " + name;
         string rest = words.Length > 2 ? words[2] : string.Empty;
         return words[0] == "set" ? Set(target, rest) : Call(target, words[1], rest);
     }
