@@ -66,6 +66,7 @@ public class MONSTER : MonoBehaviour {
 	public void Kill()
 	{
 		life = 0;
+		lifeText.text = life.ToString();
 		PlayerPrefs.SetInt(pref_name_life, life);
 	}
 

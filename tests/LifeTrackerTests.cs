@@ -33,6 +33,7 @@ public class LifeTrackerTests
         game.Type("GameMaster PanelAdder");
         Assert.Equal("16", game.Text("Monster1Life"));
         game.Type("Monster1 Kill");
+        Assert.Equal("0", game.Text("Monster1Life"));
         game.Start();
         game.Type("GameMaster PanelAdder");
         Assert.Equal("0", game.Text("Monster1Life"));
