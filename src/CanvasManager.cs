@@ -144,8 +144,7 @@ public class CanvasManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Unlike CurtainTransition, the fade-in uses 1/speed, so at speed 3 the fade-out takes about
-    /// 0.33 s and the fade-in about 3 s.
+    /// As in CurtainTransition, each fade takes 1/speed seconds, about 0.33 s at speed 3.
     /// </summary>
     public IEnumerator FadeOutAndInTransition(CanvasGroup screenFrom, CanvasGroup screenTo, float speed, float start_delay, float curtainUpDelay)
     {
@@ -172,7 +171,7 @@ public class CanvasManager : MonoBehaviour
 
         while (screenTo.alpha < 1)
         {
-            screenTo.alpha += t * Time.deltaTime;
+            screenTo.alpha += Time.deltaTime / t;
             yield return null;
         }
 

@@ -94,10 +94,10 @@ public class RandomTreasureScreen : MonoBehaviour {
 		int rand = Random.Range (1, 7);
 		int level = GameMaster.instance.party_level;
 		int roll = 1;
-		// Dice count runs from level-8 to level. At level 10 that is 2..10 dice. A negative count
-		// is rerolled to 1..3.
+		// Dice count runs from level-8 to level. At level 10 that is 2..10 dice. A count below
+		// one is rerolled to 1..3.
 		int label = Random.Range (level - 8, level + 1);
-		if (label < 0) {
+		if (label <= 0) {
 			label = Random.Range (1, 4);
 		}
 		switch (rand) {

@@ -76,8 +76,6 @@ public class MenuTests
         game.Type("Canvas2 ScreenTransition 3", "Canvas2 FadeOutAndInTransition Settings Credits 3 0 0");
         Assert.False(game.Shown("Settings"));
         Assert.Equal(1f, game.Get<CanvasGroup>("Settings").alpha);
-        Assert.InRange(game.Get<CanvasGroup>("Credits").alpha, 0.1f, 0.5f);
-        Engine.Run(3f);
         Assert.True(game.Get<CanvasGroup>("Credits").alpha >= 1f);
 
         game.Type("Canvas2 ToggleEntireCanvas false");

@@ -28,6 +28,12 @@ public class NpcTests
         Assert.False(game.Get<SpriteRenderer>("Beard").enabled);
         Assert.Equal(game.Get<SpriteRenderer>("EyeLeft").color, game.Get<SpriteRenderer>("EyeRight").color);
         Assert.Equal(game.Get<SpriteRenderer>("EyeLeft").color.a * 0.4f, game.Get<SpriteRenderer>("GlowLeft").color.a, 3);
+
+        // Two made in one frame, when Time.time is the same, still differ.
+        Assert.Null(Host.Do("NameGenerator GenerateMaleName"));
+        string first = game.Text("NpcStats") + game.Text("NpcInventory");
+        Assert.Null(Host.Do("NameGenerator GenerateMaleName"));
+        Assert.NotEqual(first, game.Text("NpcStats") + game.Text("NpcInventory"));
     }
 
     static void AssertNpc(Game game)

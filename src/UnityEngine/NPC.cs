@@ -7,6 +7,8 @@ namespace UnityEngine
 public class NPC {
 
     public string gen_seed;
+    // NPCs made so far; part of each seed, as Time.time does not change within a frame.
+    static int npcs_made;
 
     
 
@@ -38,7 +40,7 @@ public class NPC {
         //Generate a seed for this NPC that slides with the current time so that 
         //if two NPCs are generated back to back there is guarenteed to be 
         //different results, in case the random seed is by chance the same on generation. 
-        gen_seed = (Time.time * 17f).ToString();
+        gen_seed = (Time.time * 17f) + "/" + npcs_made++;
         // Reseeds Unity's global generator, so every later Random call in the game follows from
         // this value until something reseeds it again.
         Random.seed = gen_seed.GetHashCode();
