@@ -154,7 +154,7 @@ public class GameMaster : MonoBehaviour {
 	{
 		// Pressing the button of the screen already shown does nothing, avoiding a needless hide
 		// and show.
-		if(activeScreen != 5)
+		if(activeScreen != TREASURE_SCREEN)
 		{
 			HideAll();
 			treasureScreen.SetActive(true);
@@ -164,7 +164,7 @@ public class GameMaster : MonoBehaviour {
 
 	public void LifeTrackingButton()
 	{
-		if(activeScreen != 0)
+		if(activeScreen != LIFE_TRACKING)
 		{
 			HideAll();
 			lifeTracker.SetActive(true);
@@ -174,7 +174,7 @@ public class GameMaster : MonoBehaviour {
 
 	public void NameGenButton()
 	{
-		if(activeScreen != 1)
+		if(activeScreen != NAME_GEN)
 		{
 			HideAll();
 			nameGenerator.SetActive(true);
@@ -184,7 +184,7 @@ public class GameMaster : MonoBehaviour {
 
 	public void RandQuestButton()
 	{
-		if(activeScreen != 2)
+		if(activeScreen != RAND_QUEST)
 		{
 			HideAll();
 			randomQuest.SetActive(true);
@@ -209,7 +209,7 @@ public class GameMaster : MonoBehaviour {
 
 	public void DiceScreenButton()
 	{
-		if(activeScreen != 4)
+		if(activeScreen != DICE_SCREEN)
 		{
 			HideAll();
 			diceScreen.SetActive(true);
@@ -219,7 +219,7 @@ public class GameMaster : MonoBehaviour {
 
 	public void OptionsScreenButton()
 	{
-		if(activeScreen != 6)
+		if(activeScreen != OPTIONS_SCREEN)
 		{
 			HideAll();
 			optionsScreen.SetActive(true);
