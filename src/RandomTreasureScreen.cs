@@ -410,10 +410,9 @@ public class RandomTreasureScreen : MonoBehaviour {
 				used_npc_name = true;
 			}
 			
-			// Case values match the category constants. The default case only runs for an unknown
-			// category and returns just the prefix.
+			// The default case only runs for an unknown category and returns just the prefix.
 			switch (item_cat) {
-			case 0:
+			case WEAPON:
 				if (Random.value > 0.5f) {
 					prefix += modifier_weapons [Random.Range (0, modifier_weapons.Length)];
 					prefix += " " + GetWeapon ();
@@ -421,7 +420,7 @@ public class RandomTreasureScreen : MonoBehaviour {
 					prefix += GetWeapon ();
 				}
 				break;
-			case 1:
+			case ARMOR:
 				if (Random.value > 0.5f) {
 					prefix += modifiers_armor [Random.Range (0, modifiers_armor.Length)];
 					prefix += " " + GetArmor ();
@@ -429,7 +428,7 @@ public class RandomTreasureScreen : MonoBehaviour {
 					prefix += GetArmor ();
 				}
 				break;
-			case 5:
+			case POTION:
 				if (Random.value > 0.5f) {
 					prefix += modifiers_potion [Random.Range (0, modifiers_potion.Length)];
 					prefix += " " + GetPotion ();
@@ -437,13 +436,13 @@ public class RandomTreasureScreen : MonoBehaviour {
 					prefix += GetPotion ();
 				}
 				break;
-			case 3:
+			case TRINKET:
 				prefix += GetTrinket ();
 				break;
-			case 4:
+			case RING:
 				prefix += GetRing ();
 				break;
-			case 2:
+			case HAT:
 				prefix += GetHat ();
 				break;
 			default:
