@@ -96,28 +96,28 @@ public class RandomTreasureScreen : MonoBehaviour {
 		int roll = 1;
 		// Dice count runs from level-8 to level. At level 10 that is 2..10 dice. A count below
 		// one is rerolled to 1..3.
-		int label = Random.Range (level - 8, level + 1);
-		if (label <= 0) {
-			label = Random.Range (1, 4);
+		int num_dice = Random.Range (level - 8, level + 1);
+		if (num_dice <= 0) {
+			num_dice = Random.Range (1, 4);
 		}
 		switch (rand) {
 		case 1:
-			t = RPGParser.ParseString ("Spikes [jab|erupt|stab] out of the chest dealing " + label + "D4 piercing damage.");
+			t = RPGParser.ParseString ("Spikes [jab|erupt|stab] out of the chest dealing " + num_dice + "D4 piercing damage.");
 			break;
 		case 2:
-			t = RPGParser.ParseString ("Flames [shoot|erupt|hiss] from the chest dealing " + label + "D4 fire damage.");
+			t = RPGParser.ParseString ("Flames [shoot|erupt|hiss] from the chest dealing " + num_dice + "D4 fire damage.");
 			break;
 		case 3:
-			t = RPGParser.ParseString ("Electricity [zaps|sparks|arcs] from the chest dealing " + label + "D4 electric damage.");
+			t = RPGParser.ParseString ("Electricity [zaps|sparks|arcs] from the chest dealing " + num_dice + "D4 electric damage.");
 			break;
 		case 4:
-			t = RPGParser.ParseString ("Acid [bubbles|erupts|sprays] out of the chest dealing "+label+ "D4 acid damage.");
+			t = RPGParser.ParseString ("Acid [bubbles|erupts|sprays] out of the chest dealing "+num_dice+ "D4 acid damage.");
 			break;
 		case 5:
-			t = RPGParser.ParseString ("A frost bolt [blasts|shatters|erupts] from the chest dealing " + label + "D4 ice damage.");
+			t = RPGParser.ParseString ("A frost bolt [blasts|shatters|erupts] from the chest dealing " + num_dice + "D4 ice damage.");
 			break;
 		case 6:
-			t = RPGParser.ParseString ("Poison [spews|darts|sprays] from the chest dealing " + label + "D4 poison damage.\n"+
+			t = RPGParser.ParseString ("Poison [spews|darts|sprays] from the chest dealing " + num_dice + "D4 poison damage.\n"+
 				"A constitution check of " + Random.Range (10,19) + " must be made to prevent D4 poison damage each round for "+Random.Range(1,4)+" rounds.");
 			break;
 		}
@@ -130,12 +130,12 @@ public class RandomTreasureScreen : MonoBehaviour {
 			rand = Random.Range(1,8);
 			switch(rand){
 			case 1:
-				t = RPGParser.ParseString ("An explosion [blasts|erupts] as you [open|touch] the chest dealing "+label+"D6 fire damage to everything in a 30ft radius.");
+				t = RPGParser.ParseString ("An explosion [blasts|erupts] as you [open|touch] the chest dealing "+num_dice+"D6 fire damage to everything in a 30ft radius.");
 				break;
 			case 2:
-				string bar = Categories.GetLifeForm_s();
+				string disease_lifeform = Categories.GetLifeForm_s();
 				t = RPGParser.ParseString ("As you open the chest a sickening feeling creeps over you. You have contracted [syphilis|hairloss|"+
-					"[mindrot|idiots|feline|ugly|bloodlust|itchy|dance|the deadly "+bar+"|melting-flesh|popping-boil|lizardman attraction]"+
+					"[mindrot|idiots|feline|ugly|bloodlust|itchy|dance|the deadly "+disease_lifeform+"|melting-flesh|popping-boil|lizardman attraction]"+
 					"[disease|fever|pox]]."
 					);
 				break;
@@ -143,9 +143,9 @@ public class RandomTreasureScreen : MonoBehaviour {
 				t = RPGParser.ParseString ("You hear a mechanical thud. The walls begin inching together to smash you into [jelly|goo|slime|pancakes].");
 				break;
 			case 4:
-				string bar2 = Categories.GetLifeForm_p();
-				int bar_int = Random.Range(2,4);
-				t = "A secret door flings open releasing "+bar_int.ToString()+" "+ bar2 + " into the room!";
+				string creatures = Categories.GetLifeForm_p();
+				int num_creatures = Random.Range(2,4);
+				t = "A secret door flings open releasing "+num_creatures.ToString()+" "+ creatures + " into the room!";
 				break;
 			case 5:
 				t = "You get a funny sensation. You are cursed with the curse of gender-bender. You are now the opposite sex.";
@@ -264,8 +264,7 @@ public class RandomTreasureScreen : MonoBehaviour {
 	}
 
 	public static Random_Item CreateItem(){
-		Random_Item rand_item = new Random_Item ();
-		return rand_item;
+		return new Random_Item ();
 	}
 
 	private void UpdateScreenStuff(Random_Item item){
@@ -485,8 +484,7 @@ public class RandomTreasureScreen : MonoBehaviour {
 								if(Random.value > 0.5f){
 									string life = Categories.GetLifeForm_s();
 									string gir = Categories.GIR(new string[]{"squashing","smashing","friendship","love","removal","telepathy"});
-									string create = "of " + life+ " " +gir;
-									item_enchantment = create;
+									item_enchantment = "of " + life+ " " +gir;
 								}
 								else{
 									string adj = Categories.GetInsult_adj();
@@ -504,12 +502,11 @@ public class RandomTreasureScreen : MonoBehaviour {
 								if(Random.value > 0.5f){
 									string life = Categories.GetLifeForm_s();
 									string gir = Categories.GIR(new string[]{"protection","deflection","infestation","form","empathy"});
-									string create = "of " + life+ " " +gir;
-									item_enchantment = create;	
+									item_enchantment = "of " + life+ " " +gir;
 								}
 								else{
-									string lot = Categories.GetConsumable_s();
-									item_enchantment = "of " + lot + " storage";
+									string consumable = Categories.GetConsumable_s();
+									item_enchantment = "of " + consumable + " storage";
 								}
 							}
 							else{
@@ -535,8 +532,7 @@ public class RandomTreasureScreen : MonoBehaviour {
 									"medicinal lore",
 									"necromancy",
 									"sweating"});
-								string create = "of "+adj+" "+subj;
-								item_enchantment = create;
+								item_enchantment = "of "+adj+" "+subj;
 							}
 							else{
 								item_enchantment = potion_enchantments[Random.Range(0,potion_enchantments.Length)];
@@ -549,8 +545,7 @@ public class RandomTreasureScreen : MonoBehaviour {
 									"secret","deadly","zealous"});
 								string subj = Categories.GIR(new string[]{"horse laughing","future sight","dreams","blood","hunger","lust","bewilderment",
 									Categories.GetLifeForm_s()+" fascination","sweating"});
-								string create = "of "+adj+" "+subj;
-								item_enchantment = create;
+								item_enchantment = "of "+adj+" "+subj;
 							}
 							else{
 								item_enchantment = enchantments_trinkets[Random.Range(0,enchantments_trinkets.Length)];
