@@ -11,9 +11,6 @@ public class OptionsScreen : MonoBehaviour {
     public CanvasGroup alpha_fader_partwidget;
 
     public Button prtyUp;
-    /// <summary>
-    /// Both toggles default to on when nothing is saved, since the stored default is 1.
-    /// </summary>
     public Button prtyDown;
 
     public Toggle weather_toggle;
@@ -22,6 +19,7 @@ public class OptionsScreen : MonoBehaviour {
 
     /// <summary>
     /// Only turns toggles off; if they start off in the scene, a saved 1 will not turn them on.
+    /// Both toggles default to on when nothing is saved, since the stored default is 1.
     /// </summary>
     void Start() {
         if (PlayerPrefs.GetInt("weather", 1) == 0) {
@@ -49,20 +47,20 @@ public class OptionsScreen : MonoBehaviour {
             // Assumes a WeatherWidget exists in the scene; the traps toggle only saves its
             // preference.
             GameObject.FindObjectOfType<WeatherWidget>().ToggleVisibility(true);
-            PlayerPrefs.SetInt("weather", (int)(1));
+            PlayerPrefs.SetInt("weather", 1);
         }
         else {
             GameObject.FindObjectOfType<WeatherWidget>().ToggleVisibility(false);
-            PlayerPrefs.SetInt("weather", (int)(0));
+            PlayerPrefs.SetInt("weather", 0);
         }
     }
 
     public void TrapsWidgetOption() {
         if (traps_and_locks_toggle.isOn) {
-            PlayerPrefs.SetInt("traps", (int)(1));
+            PlayerPrefs.SetInt("traps", 1);
         }
         else {
-            PlayerPrefs.SetInt("traps", (int)(0));
+            PlayerPrefs.SetInt("traps", 0);
         }
     }
 
@@ -76,7 +74,7 @@ public class OptionsScreen : MonoBehaviour {
         // Keeps party level within 1..20, matching the NPC level clamp.
         if(GameMaster.instance.party_level < 20) 
             GameMaster.instance.party_level++;
-        PlayerPrefs.SetInt("partyLevel", (int)(GameMaster.instance.party_level));
+        PlayerPrefs.SetInt("partyLevel", GameMaster.instance.party_level);
         party_level_text.text = GameMaster.instance.party_level.ToString();
     }
 
@@ -85,7 +83,7 @@ public class OptionsScreen : MonoBehaviour {
         GameMaster.instance.boombox.Play_tick();
         if (GameMaster.instance.party_level > 1)
             GameMaster.instance.party_level--;
-        PlayerPrefs.SetInt("partyLevel", (int)(GameMaster.instance.party_level));
+        PlayerPrefs.SetInt("partyLevel", GameMaster.instance.party_level);
         party_level_text.text = GameMaster.instance.party_level.ToString();
     }
 
@@ -97,7 +95,7 @@ public class OptionsScreen : MonoBehaviour {
         if (ThemeController.loaded_theme_index > 0)
         {
             ThemeController.loaded_theme_index--;
-            PlayerPrefs.SetInt("theme", (int)(ThemeController.loaded_theme_index));
+            PlayerPrefs.SetInt("theme", ThemeController.loaded_theme_index);
             theme_text_num.text = (ThemeController.loaded_theme_index + 1).ToString();
             UpdateTheme();
         }
@@ -110,7 +108,7 @@ public class OptionsScreen : MonoBehaviour {
         if(ThemeController.loaded_theme_index < ThemeController.number_of_themes - 1 )
         {
             ThemeController.loaded_theme_index ++;
-            PlayerPrefs.SetInt("theme", (int)(ThemeController.loaded_theme_index));
+            PlayerPrefs.SetInt("theme", ThemeController.loaded_theme_index);
             theme_text_num.text = (ThemeController.loaded_theme_index + 1).ToString();
             UpdateTheme();
         }
