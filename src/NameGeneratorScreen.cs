@@ -174,16 +174,12 @@ public class NameGeneratorScreen : MonoBehaviour
     /// </summary>
     public static string GetRandomMaleName()
     {
-        string name = string.Empty;
-        name = maleFirstNames[UnityEngine.Random.Range(0, maleFirstNames.Length)] + " " + LastNames[UnityEngine.Random.Range(0, LastNames.Length)];
-        return name;
+        return maleFirstNames[UnityEngine.Random.Range(0, maleFirstNames.Length)] + " " + LastNames[UnityEngine.Random.Range(0, LastNames.Length)];
     }
 
     public static string GetRandomFemaleName()
     {
-        string name = string.Empty;
-        name = femaleFirstNames[UnityEngine.Random.Range(0, femaleFirstNames.Length)] + " " + LastNames[UnityEngine.Random.Range(0, LastNames.Length)];
-        return name;
+        return femaleFirstNames[UnityEngine.Random.Range(0, femaleFirstNames.Length)] + " " + LastNames[UnityEngine.Random.Range(0, LastNames.Length)];
     }
 
     
@@ -289,11 +285,8 @@ public class NameGeneratorScreen : MonoBehaviour
     /// </summary>
     public static string GetAttributs()
     {
-        string attribute = string.Empty;
         string first = UnityEngine.Random.value > 0.5f ? Categories.GetAttribute_first()+ " and " : string.Empty;
-        attribute = first + Categories.GetAttribute_second();
-
-        return attribute;
+        return first + Categories.GetAttribute_second();
     }
 
     /// <summary>
