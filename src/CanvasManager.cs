@@ -117,7 +117,6 @@ public class CanvasManager : MonoBehaviour
         isInTransition = true; //OVERALL TRANSITION BOOLEAN HERE IS SET TO TRUE
 
         yield return new WaitForSeconds(start_delay);
-        float alpha_editor = curtain.alpha;
         curtain.alpha = 0;
         curtain.gameObject.SetActive(true);
 
