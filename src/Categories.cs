@@ -141,9 +141,9 @@ public class Categories : MonoBehaviour {
 	/// </summary>
 	public static string GetItemSingular_noEnchants ()
 	{
-		RandomTreasureScreen.Random_Item rason_item = RandomTreasureScreen.CreateItem ();
+		RandomTreasureScreen.Random_Item random_item = RandomTreasureScreen.CreateItem ();
 		string item_name = string.Empty;
-		if (rason_item.used_npc_name)
+		if (random_item.used_npc_name)
 		{
 			item_name =  ChooseFromCats( 
 					RandomTreasureScreen.Random_Item.potion_array,
@@ -154,7 +154,7 @@ public class Categories : MonoBehaviour {
 		}
 		else
 		{
-			item_name = rason_item.item_name;
+			item_name = random_item.item_name;
 		}
 		// Names ending in 's' are treated as plural and rerolled by recursion. There is no depth
 		// limit, so the call only ends once a name without a trailing 's' appears.

@@ -20,10 +20,10 @@ public class MONSTER : MonoBehaviour {
 	{
 		box = FindObjectOfType<BoomBox>();
 
-		string getString = PlayerPrefs.GetString(pref_name, string.Empty);
-		if(getString != string.Empty)
+		string saved_name = PlayerPrefs.GetString(pref_name, string.Empty);
+		if(saved_name != string.Empty)
 		{
-			entered_text.text = getString;
+			entered_text.text = saved_name;
 		}
 		
 		// Hit points are saved under the name key plus "_life", next to the stored name.

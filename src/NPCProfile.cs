@@ -76,11 +76,11 @@ public class NPCProfile : MonoBehaviour
         colorHueShift = Random.value;
         newColor = HSBColor.FromColor(eyeColors[Random.Range(0, eyeColors.Length)]);
         newColor.h = colorHueShift;
-        Color eye_leds = HSBColor.ToColor(newColor);
+        Color eye_color = HSBColor.ToColor(newColor);
 
 
-        the_eyeball.color = eye_leds;
-        the_eyeball2.color = eye_leds;
+        the_eyeball.color = eye_color;
+        the_eyeball2.color = eye_color;
 
         // Glow uses the eye colour at 40% of its alpha so the halo shows behind the eyes.
         newColor.a *= .4f;
